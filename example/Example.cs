@@ -2,8 +2,8 @@
 using LorreVik.Policy.AuthSignals;
 PolicyAuthSignal Build() => new()
 {
-    Id = "sig-1", Subject = "pkg:app@1.0", SignalType = "attestation", Created = new(2026, 12, 1, 0, 0, 0, DateTimeKind.Utc),
-    Evidence = [new() { Kind = "sbom", Digest = "sha256:ab12" }, new() { Kind = "vex", Uri = "https://example.test/vex" }],
+    Id = "sig-1", Subject = "pkg:app@1.0", SignalType = "attestation", Created = DateTime.UnixEpoch,
+    Evidence = [new() { Kind = "sbom", Digest = "sha256:ab12" }, new() { Kind = "vex", Scope = "prod" }],
     Provenance = new() { Pipeline = "ci", Inputs = ["src"], Transparency = new() { SkipReason = "offline" } },
 };
 var signal = Build();
