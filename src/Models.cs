@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace LorreVik.Policy.AuthSignals;
 
@@ -35,13 +36,20 @@ public record Provenance
     public string? Pipeline { get; init; }
 
     /// <summary>
-    /// Record equality compares this list by reference, as with Evidence.
+    /// Record equality compares this list item by item, in order, as with Evidence.
     /// </summary>
     public IReadOnlyList<string>? Inputs { get; init; }
 
     public string? Signer { get; init; }
 
     public Transparency? Transparency { get; init; }
+
+    public virtual bool Equals(Provenance? other) =>
+        other is not null && EqualityContract == other.EqualityContract && Pipeline == other.Pipeline
+        && (Inputs is null ? other.Inputs is null : other.Inputs is not null && Inputs.SequenceEqual(other.Inputs))
+        && Signer == other.Signer && Transparency == other.Transparency;
+
+    public override int GetHashCode() => HashCode.Combine(Pipeline, Inputs?.Count, Signer, Transparency);
 }
 
 /// <summary>
@@ -62,15 +70,24 @@ public record PolicyAuthSignal
     public double? Confidence { get; init; }
 
     /// <summary>
-    /// Record equality compares this list by reference, so equal evidence held in separate lists
-    /// makes signals unequal. It defaults to an empty array, so an unset list enumerates as empty.
+    /// Record equality compares this list item by item, in order, so equal evidence held in separate lists
+    /// keeps signals equal. It defaults to an empty array, so an unset list enumerates as empty.
     /// </summary>
     public IReadOnlyList<EvidenceRef> Evidence { get; init; } = Array.Empty<EvidenceRef>();
 
     public Provenance? Provenance { get; init; }
 
     /// <summary>
-    /// DateTime equality ignores Kind, so local and UTC values with equal ticks compare equal.
+    /// Record equality compares this by value and by Kind, so local and UTC values with equal ticks differ.
     /// </summary>
     public DateTime Created { get; init; }
+
+    public virtual bool Equals(PolicyAuthSignal? other) =>
+        other is not null && EqualityContract == other.EqualityContract && Id == other.Id && Tenant == other.Tenant
+        && Subject == other.Subject && SignalType == other.SignalType && Source == other.Source
+        && Confidence.Equals(other.Confidence) && Evidence.SequenceEqual(other.Evidence)
+        && Provenance == other.Provenance && Created == other.Created && Created.Kind == other.Created.Kind;
+
+    public override int GetHashCode() =>
+        HashCode.Combine(Id, Tenant, Subject, SignalType, Source, Confidence, Evidence.Count, Provenance) ^ Created.GetHashCode();
 }
